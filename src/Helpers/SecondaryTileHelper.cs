@@ -46,7 +46,7 @@ namespace SmallApplications.Shared.Helpers
                 await Task.Delay(1000);
                 // The pin prompt opens after a one-second pause. It is placed to the right of the
                 // 400 by 400 area at (0, 500).
-                bool isPinned = await secondaryTile.RequestCreateForSelectionAsync(new Rect(0, 500, 400, 400), Placement.Right);
+                await secondaryTile.RequestCreateForSelectionAsync(new Rect(0, 500, 400, 400), Placement.Right);
             }
         }
     }
