@@ -22,11 +22,11 @@ namespace SmallApplications.Shared.Helpers
                 Uri square30x30Logo = new Uri("ms-appx:///Assets/SmallLogo.scale-100.png");
                 // The arguments are handed back to the app when it is launched from the tile. They
                 // carry the local time of pinning.
-                string Arguments = "SecondaryTile.Logo WasPinnedAt=" + DateTime.Now.ToLocalTime();
+                string arguments = "SecondaryTile.Logo WasPinnedAt=" + DateTime.Now.ToLocalTime();
 
                 // The id is fixed, so the app can have only one such tile. The wide size is the
                 // one requested.
-                SecondaryTile secondaryTile = new SecondaryTile("SecondaryTile.Logo", tileName, Arguments, square150x150Logo, TileSize.Wide310x150);
+                SecondaryTile secondaryTile = new SecondaryTile("SecondaryTile.Logo", tileName, arguments, square150x150Logo, TileSize.Wide310x150);
                 secondaryTile.VisualElements.Wide310x150Logo = wide310x150Logo;
                 secondaryTile.VisualElements.Square310x310Logo = square310x310Logo;
                 secondaryTile.VisualElements.Square30x30Logo = square30x30Logo;
